@@ -60,8 +60,8 @@ public class totalALL_net : MonoBehaviour {
 	public static bool has_jifei_from_web = true; 
 	public static bool has_pass_test_Time = false;   
    
-	string is_can_jifei___URL = "http://www.gamehost.example/ttbcd.txt";
-	string is_can_jifei___URL_Test = "http://www.gamehost.example/ttbcd_test.txt";
+	public string is_can_jifei___URL = "http://www.gamehost.example/ttbcd.txt";
+	public string is_can_jifei___URL_Test = "http://www.gamehost.example/ttbcd_test.txt";
 	string content_from_web = string.Empty;
 	
 	
@@ -689,9 +689,7 @@ public class totalALL_net : MonoBehaviour {
 				mapbestTimeString[i] = PlayerPrefs.GetString(PlayerPrefs.GetString("playerLoginName")+  "_mapbestTimeString0" + i);
 			}			
 			
-			// A save lacking this key reads 0 rather than the 1.0887 default, because GetFloat's
-			// fallback is 0.
-			gravity_Rate = PlayerPrefs.GetFloat(PlayerPrefs.GetString("playerLoginName")+  "_gravity_Rate");			
+			gravity_Rate = PlayerPrefs.GetFloat(PlayerPrefs.GetString("playerLoginName")+  "_gravity_Rate",1.0887f);			
 			SpecialEffects = PlayerPrefs.GetInt(PlayerPrefs.GetString("playerLoginName")+  "_SpecialEffects",0);
 			
 			
@@ -759,6 +757,7 @@ public class totalALL_net : MonoBehaviour {
 			land_Owner_big = PlayerPrefs.GetInt(PlayerPrefs.GetString("playerLoginName")+  "_land_Owner_big");
 			
 			playGame_lastTime =  PlayerPrefs.GetString(PlayerPrefs.GetString("playerLoginName")+  "_playGame_lastTime");
+			gold_month_lastTime =  PlayerPrefs.GetString(PlayerPrefs.GetString("playerLoginName")+  "_gold_month_lastTime","10/4/2013 3:22:01 PM");
 			is_first_give_Money = PlayerPrefs.GetInt(PlayerPrefs.GetString("playerLoginName")+  "_is_first_give_Money");
 			is_give_Money__countNum = PlayerPrefs.GetInt(PlayerPrefs.GetString("playerLoginName")+  "_is_give_Money__countNum");
 			
@@ -773,9 +772,9 @@ public class totalALL_net : MonoBehaviour {
 			
 			
 			player_Name_once = PlayerPrefs.GetInt(PlayerPrefs.GetString("playerLoginName")+  "_player_Name_once");
-			// Names are stored URL-escaped by afer_check_inputName_02 and unescaped here. Any
-			// writer of "_player_name" must escape, or names containing '%' or '+' change on
-			// reload.
+			// Names are stored URL-escaped by afer_check_inputName_02 and Get_inputName_Map and
+			// unescaped here. Any writer of "_player_name" must escape, or names containing '%' or
+			// '+' change on reload.
 			player_name = WWW.UnEscapeURL(PlayerPrefs.GetString(PlayerPrefs.GetString("playerLoginName")+  "_player_name"));
 			
 			
@@ -973,11 +972,11 @@ public class totalALL_net : MonoBehaviour {
 			}
 			
 			
-			// Volume takes the temp value whenever it differs, so the default 3 survives only when
-			// temp_Car_Volume holds 3. The other stats keep the larger of 0 and the temp value.
+			// Volume keeps the larger of 3 and the temp value, the other stats the larger of 0 and
+			// the temp value.
 			for(int i = 1; i <= Car_nb; i++){
 				Car_Volume[i] = 3;
-				if(Car_Volume[i] != temp_Car_Volume[i])
+				if(Car_Volume[i] < temp_Car_Volume[i])
 					Car_Volume[i] = temp_Car_Volume[i];
 				PlayerPrefs.SetInt(PlayerPrefs.GetString("playerLoginName")+  "_Car_Volume" + i,Car_Volume[i]);
 				
@@ -1209,7 +1208,7 @@ public class totalALL_net : MonoBehaviour {
 		
 		player_Name_once = 1;
 		PlayerPrefs.SetInt(PlayerPrefs.GetString("playerLoginName")+  "_player_Name_once",1);
-		PlayerPrefs.SetString(PlayerPrefs.GetString("playerLoginName")+  "_player_name",player_name);
+		PlayerPrefs.SetString(PlayerPrefs.GetString("playerLoginName")+  "_player_name",WWW.EscapeURL(player_name));
 		PlayerPrefs.Save();
 		
 		StartCoroutine(set_inputName_text());

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Panel_choose_Mode_manipulate : MonoBehaviour {
+
+}

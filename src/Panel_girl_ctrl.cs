@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Panel_girl_ctrl : MonoBehaviour {
+
+}
