@@ -23,23 +23,32 @@ static class Play
 
 	public static totalALL_net Start(Action before = null, string baseAddress = null)
 	{
-		PrefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
-		return Restart(before, baseAddress);
+		NewProcess(true);
+		before?.Invoke();
+		Scene.Build(baseAddress);
+		Engine.Frame();
+		return totalALL_net.instance;
 	}
 
 	// The game started again on the same PlayerPrefs file.
-	public static totalALL_net Restart(Action before = null, string baseAddress = null)
+	public static totalALL_net Restart()
 	{
+		NewProcess(false);
+		Scene.Build(null);
+		Engine.Frame();
+		return totalALL_net.instance;
+	}
+
+	// What a new process of the game has: every static at its first value, the engine's among them.
+	public static void NewProcess(bool newSave)
+	{
+		if (newSave) PrefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", PrefsFile);
 		initial ??= typeof(totalALL_net).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 			.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, Copy(f.GetValue(null)))).ToList();
 		foreach ((FieldInfo field, object value) in initial) field.SetValue(null, Copy(value));
-		before?.Invoke();
-		Scene.Build(baseAddress);
-		Engine.Frame();
-		return totalALL_net.instance;
 	}
 
 	static object Copy(object value)
