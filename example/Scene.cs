@@ -38,7 +38,7 @@ public static class Scene
 		Panel_design_jifei design = Make<Panel_design_jifei>("Panel_design_jifei");
 		Car_btn_contrl_net carButtons = Make<Car_btn_contrl_net>("Car_btn_contrl_net");
 		GameObject chooseMap = Make<chooseMap02>("chooseMap02", false).gameObject;
-		Make<Panel_Cover>("Panel_Cover");
+		Make<Panel_Cover>("Panel_Cover").Panel_setup_obj = setup.gameObject;
 		Make<Panel_firstCharge>("Panel_firstCharge");
 		Make<update_label_of_result>("update_label_of_result");
 		Make<Panel_test_Ray>("Panel_test_Ray", false);

@@ -99,9 +99,10 @@ public class SetupTests
 	{
 		Play.Start();
 		Play.TakeDailyGift();
-		Panel_setup setup = Play.OpenSetup();
-		Panel_setup.show_state = 101;
-		Play.Obj("Panel_Cover").SetActive(false);
+		Play.Click(Play.Get<Panel_Cover>("Panel_Cover"), "btn_setup");
+		Panel_setup setup = Play.Get<Panel_setup>("Panel_setup");
+		Assert.False(Play.Obj("Panel_Cover").activeSelf);
+		Assert.True(setup.gameObject.activeSelf);
 		setup.Garvity_ScrollBar.GetComponent<UIScrollBar>().scrollValue = 0.5f;
 		totalALL_net.SpecialEffects = 1;
 		Play.Click(setup, "btn_return_total_all");

@@ -137,7 +137,7 @@ public class ShopTests
 		Play.NewProcess(true);
 		TextReader was = Console.In;
 		Console.SetIn(new StringReader("totalALL_net afer_check_inputName_02 Tom Smith\nPanel_give_money btn_get_money\n"
-			+ "Panel_setup contrl_show_on_enter 1\nPanel_setup btn_soundVolume show_soundVolume_2\nwait 1\nshow wanjia_name_label\n"));
+			+ "Panel_Cover btn_setup\nPanel_setup btn_soundVolume show_soundVolume_2\nwait 1\nshow wanjia_name_label\n"));
 		string output;
 		try { output = Play.Output(() => Program.Main(new string[0])); } finally { Console.SetIn(was); }
 		Assert.Contains("text = TomSmith", output);
