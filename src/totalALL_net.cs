@@ -1135,8 +1135,7 @@ public class totalALL_net : MonoBehaviour {
 			
 	void Start () {		 
 		
-		// -1 equals SleepTimeout.NeverSleep, which keeps the screen on during play.
-		Screen.sleepTimeout = -1;		
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;		
 		
 		// In the standalone version the label is filled here; the net version fills the name
 		// elsewhere.
