@@ -54,7 +54,7 @@ public GameObject	Garvity_ScrollBar;
 	{
 		int phone_type_temp = 999;
 		
-		float compare_Rate = (float)Screen_width/(float)Screen_height;
+		float compare_Rate = (float)Screen_width/Screen_height;
 		
 		if(compare_Rate >= 1.77f&&compare_Rate <= 1.78f)
 		{
