@@ -1509,12 +1509,12 @@ public class totalALL_net : MonoBehaviour {
 	
 	
 	public void Instantiate_Notice(){
-		GameObject Ne = (GameObject)Instantiate(updateNotice_prefab, Position_for_Notice.position, Position_for_Notice.rotation);
-		StartCoroutine(reset_updateNotice_prefab(Ne));
+		GameObject notice_obj = (GameObject)Instantiate(updateNotice_prefab, Position_for_Notice.position, Position_for_Notice.rotation);
+		StartCoroutine(reset_updateNotice_prefab(notice_obj));
 		
 		// With no link to open, the notice loses its collider, so it cannot be clicked.
 		if(notice_03_URL == string.Empty){
-			BoxCollider bc = Ne.GetComponent<BoxCollider>();
+			BoxCollider bc = notice_obj.GetComponent<BoxCollider>();
 			Destroy(bc);
 		}
 	}
